@@ -17,7 +17,8 @@ namespace Dordaren.MvvmTips.Controls
 			   DependencyProperty.Register("LabelText",
 			   typeof(string),
 			   typeof(LabelField),
-			   new PropertyMetadata(string.Empty)
+			   new PropertyMetadata(string.Empty,
+				   (d, e) => ((LabelField)d).LabelText = (string)e.NewValue)
 			   );
 
 		public string LabelText
