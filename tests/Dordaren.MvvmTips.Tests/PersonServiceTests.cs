@@ -31,15 +31,15 @@ namespace Dordaren.MvvmTips.Tests
 
 	/// <summary>
 	/// Load, Save and Cancel through the view model, the repository, the client and the stand-in.
-	/// Completion comes on another thread, so each command waits until its busy message is gone.
+	/// Completion comes on another thread, so each command waits for what its completion sets last:
+	/// IsVisible false after a success, the message's text after an error.
 	/// </summary>
 	public class PersonServiceTests : IClassFixture<PersonServiceFixture>
 	{
-		private static void Run(PersonViewModel viewModel, ICommand command, string busyMessage)
+		private static void Run(ICommand command, Func<bool> completed)
 		{
 			command.Execute(null);
-			Assert.True(SpinWait.SpinUntil(() => viewModel.Message.Value != busyMessage,
-				TimeSpan.FromSeconds(20)), busyMessage);
+			Assert.True(SpinWait.SpinUntil(completed, TimeSpan.FromSeconds(20)));
 		}
 
 		private static PersonViewModel SaveAndLoad()
@@ -48,12 +48,12 @@ namespace Dordaren.MvvmTips.Tests
 			saving.FirstName.Value = "Ada";
 			saving.LastName.Value = "Lovelace";
 			saving.EmailAddress.Value = "ada@example.org";
-			Run(saving, saving.SaveCommand, "Saving...");
+			Run(saving.SaveCommand, () => !saving.Message.IsVisible);
 			Assert.NotEqual(0, saving.Id.Value);
 
 			PersonViewModel loading = new PersonViewModel();
 			loading.IdToLoad.Value = saving.Id.Value;
-			Run(loading, loading.LoadCommand, "Loading...");
+			Run(loading.LoadCommand, () => !loading.Message.IsVisible);
 			Assert.Equal(saving.Id.Value, loading.Id.Value);
 			return loading;
 		}
@@ -87,7 +87,7 @@ namespace Dordaren.MvvmTips.Tests
 			PersonViewModel viewModel = new PersonViewModel();
 			viewModel.IdToLoad.Value = 4242;
 
-			Run(viewModel, viewModel.LoadCommand, "Loading...");
+			Run(viewModel.LoadCommand, () => viewModel.Message.Value != "Loading...");
 
 			Assert.True(viewModel.Message.IsVisible);
 			Assert.Contains("No person with id 4242.", viewModel.Message.Value);
