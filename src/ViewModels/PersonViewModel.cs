@@ -273,10 +273,7 @@ namespace Dordaren.MvvmTips.ViewModels
 			else
 			{
 				// show values
-				PersonModelToViewModelAdapter adapter = 
-					new PersonModelToViewModelAdapter();
-
-				adapter.Adapt(callback.Result, this);
+				m_ModelToViewModelAdapter.Adapt(callback.Result, this);
 
 				// save copy of model in private attribute
 				m_Model = callback.Result;

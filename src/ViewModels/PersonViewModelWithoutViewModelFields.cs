@@ -10,7 +10,7 @@ namespace Dordaren.MvvmTips.ViewModels
 		public int Id { get; set; }
 
 		public string FirstName { get; set; }
-		public string IsFirstNameValid { get; set; }
+		public bool IsFirstNameValid { get; set; }
 		public string FirstNameValidationMessage { get; set; }
 
 		public string LastName { get; set; }

@@ -28,6 +28,9 @@ namespace Dordaren.MvvmTips.WcfDataAccess
 			ReturnResult<IPerson> callback = e.UserState
 				as ReturnResult<IPerson>;
 
+			// the call is over, so its client is released
+			((PersonServiceClient)sender).CloseAsync();
+
 			// check for errors
 			if (e.Error != null)
 			{
@@ -78,6 +81,8 @@ namespace Dordaren.MvvmTips.WcfDataAccess
 			// check for errors
 			ReturnResult<IPerson> callback = 
 				e.UserState as ReturnResult<IPerson>;
+
+			((PersonServiceClient)sender).CloseAsync();
 
 			if (e.Error != null)
 			{
